@@ -129,7 +129,7 @@ namespace ZensaNix
             hitStone = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = stoneHit } } };
 
             portcullisOpen = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = porticulisOpen } } };
-            portcullisClose = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = portcullisClose } } };
+            FB_Pieces.portcullisClose = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = portcullisClose } } };
             // The locked effect reuses the metal hit sound (the same prefab as hitMetal) instead
             // of a sound of its own.
             portcullisLocked = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = metalHit } } };
@@ -140,8 +140,8 @@ namespace ZensaNix
             // doorLocked.
             gateLocked = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = woodHit } } };
 
-            doorOpen = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = doorOpen } } };
-            doorClose = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = doorClose } } };
+            FB_Pieces.doorOpen = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = doorOpen } } };
+            FB_Pieces.doorClose = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = doorClose } } };
             // The plain door's locked effect also reuses the wood hit sound, the same as
             // gateLocked.
             doorLocked = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = woodHit } } };
