@@ -178,7 +178,7 @@ public class SEMan
     }
 
     /// <summary>As in the game, the view's network object is read here, so an invalid view fails.</summary>
-    public void AddStatusEffect(int nameHash, bool resetTime = false)
+    public void AddStatusEffect(int nameHash)
     {
         if (!m_nview.IsValid())
         {
@@ -250,7 +250,7 @@ public class EffectArea : MonoBehaviour
         }
         foreach (Character character in m_collidedWithCharacter)
         {
-            character.GetSEMan().AddStatusEffect(m_statusEffectHash, true);
+            character.GetSEMan().AddStatusEffect(m_statusEffectHash);
         }
     }
 

@@ -83,12 +83,9 @@ namespace Jotunn.Entities
         public CustomPrefab(GameObject prefab, bool fixReference)
         {
             Prefab = prefab ? prefab : throw new ArgumentNullException(nameof(prefab));
-            FixReference = fixReference;
         }
 
         public GameObject Prefab { get; }
-
-        public bool FixReference { get; }
     }
 
     public class CustomPiece
@@ -96,13 +93,10 @@ namespace Jotunn.Entities
         public CustomPiece(GameObject piecePrefab, bool fixReference, PieceConfig pieceConfig)
         {
             PiecePrefab = piecePrefab ? piecePrefab : throw new ArgumentNullException(nameof(piecePrefab));
-            FixReference = fixReference;
             PieceConfig = pieceConfig;
         }
 
         public GameObject PiecePrefab { get; }
-
-        public bool FixReference { get; }
 
         public PieceConfig PieceConfig { get; }
     }
@@ -112,12 +106,9 @@ namespace Jotunn.Entities
         public CustomStatusEffect(StatusEffect statusEffect, bool fixReference)
         {
             StatusEffect = statusEffect ? statusEffect : throw new ArgumentNullException(nameof(statusEffect));
-            FixReference = fixReference;
         }
 
         public StatusEffect StatusEffect { get; }
-
-        public bool FixReference { get; }
     }
 
     public class CustomLocalization
@@ -231,13 +222,7 @@ namespace Jotunn.Utils
     {
         public NetworkCompatibilityAttribute(CompatibilityLevel enforceModOnClients, VersionStrictness enforceSameVersion)
         {
-            EnforceModOnClients = enforceModOnClients;
-            EnforceSameVersion = enforceSameVersion;
         }
-
-        public CompatibilityLevel EnforceModOnClients { get; }
-
-        public VersionStrictness EnforceSameVersion { get; }
     }
 }
 

@@ -155,8 +155,6 @@ namespace UnityEngine
 
         public static float Distance(Vector3 a, Vector3 b) =>
             MathF.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
-
-        public override string ToString() => $"({x}, {y}, {z})";
     }
 
     public sealed class AudioSource : Behaviour
