@@ -26,32 +26,18 @@ public static class Utils
 {
     public enum IterativeSearchType
     {
-        DepthFirst,
-        BreadthFirst
+        DepthFirst
     }
 
-    /// <summary>The first descendant of aParent with that name, or null.</summary>
-    public static Transform FindChild(Transform aParent, string aName, IterativeSearchType searchType = IterativeSearchType.BreadthFirst)
+    /// <summary>The first descendant of aParent with that name, searched depth first, or null.</summary>
+    public static Transform FindChild(Transform aParent, string aName, IterativeSearchType searchType)
     {
-        LinkedList<Transform> open = new LinkedList<Transform>(aParent.children);
-        while (open.Count > 0)
+        foreach (Transform child in aParent.children)
         {
-            Transform current = open.First.Value;
-            open.RemoveFirst();
-            if (current.name == aName)
+            Transform found = child.name == aName ? child : FindChild(child, aName, searchType);
+            if (found)
             {
-                return current;
-            }
-            foreach (Transform child in searchType == IterativeSearchType.DepthFirst ? current.children.AsEnumerable().Reverse() : current.children)
-            {
-                if (searchType == IterativeSearchType.DepthFirst)
-                {
-                    open.AddFirst(child);
-                }
-                else
-                {
-                    open.AddLast(child);
-                }
+                return found;
             }
         }
         return null;
