@@ -62,7 +62,7 @@ namespace ZensaNix
 
         }
 
-        //3c. Fix buggy area i.e. Char state remaining after leaving area
+        //Fix buggy area i.e. Char state remaining after leaving area
         [HarmonyPatch(typeof(Player))]
         internal static class PlayerPatch
         {
