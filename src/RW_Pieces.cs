@@ -769,8 +769,8 @@ namespace ZensaNix
         {
             // Wood walls come from rwpiecesnew, while wood floors come from rwpieces. Walls set
             // only the place effect; their hit and destroy effects stay as the prefab defines
-            // them. The local here holds the 1x1 wall prefab.
-            GameObject floor11 = ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_wood_wall_1x1");
+            // them.
+            GameObject wood11 = ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_wood_wall_1x1");
             CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
@@ -784,8 +784,8 @@ namespace ZensaNix
                 new RequirementConfig {Item = "Wood", Amount = 2, Recover = true}
             };
 
-            customPiece1 = new CustomPiece(floor11, true, config1);
-            floor11.GetComponent<Piece>().m_placeEffect = buildWood;
+            customPiece1 = new CustomPiece(wood11, true, config1);
+            wood11.GetComponent<Piece>().m_placeEffect = buildWood;
 
             PieceManager.Instance.AddPiece(customPiece1);
         }
@@ -834,8 +834,8 @@ namespace ZensaNix
 
         public static void AddWall8x8()
         {
-            // 8x8 wall, costing 16 Wood. The local is named wood44 but holds the 8x8 prefab.
-            GameObject wood44 = ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_wood_wall_8x8");
+            // 8x8 wall, costing 16 Wood.
+            GameObject wood88 = ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_wood_wall_8x8");
             CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
@@ -847,8 +847,8 @@ namespace ZensaNix
                 new RequirementConfig {Item = "Wood", Amount = 16, Recover = true}
             };
 
-            customPiece1 = new CustomPiece(wood44, true, config1);
-            wood44.GetComponent<Piece>().m_placeEffect = buildWood;
+            customPiece1 = new CustomPiece(wood88, true, config1);
+            wood88.GetComponent<Piece>().m_placeEffect = buildWood;
 
             PieceManager.Instance.AddPiece(customPiece1);
         }
@@ -888,8 +888,8 @@ namespace ZensaNix
 
         public static void AddLoxSign()
         {
-            // The local named signblackbear holds the lox sign prefab.
-            GameObject signblackbear = ZensaNixPlugin.rwpieces.LoadAsset<GameObject>("mm_lox_sign");
+            // Lox sign, from rwpieces.
+            GameObject signlox = ZensaNixPlugin.rwpieces.LoadAsset<GameObject>("mm_lox_sign");
             CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
@@ -902,11 +902,11 @@ namespace ZensaNix
                 new RequirementConfig {Item = "FineWood", Amount = 2, Recover = true}
             };
 
-            customPiece1 = new CustomPiece(signblackbear, true, config1);
-            signblackbear.GetComponent<Piece>().m_placeEffect = buildWood;
+            customPiece1 = new CustomPiece(signlox, true, config1);
+            signlox.GetComponent<Piece>().m_placeEffect = buildWood;
 
             // Throws if the prefab has no WearNTear.
-            WearNTear wearNTear = signblackbear.GetComponent<WearNTear>();
+            WearNTear wearNTear = signlox.GetComponent<WearNTear>();
             wearNTear.m_destroyedEffect = breakWood;
             wearNTear.m_hitEffect = hitWood;
 

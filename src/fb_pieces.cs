@@ -617,9 +617,7 @@ namespace ZensaNix
         public static void AddVikingHouse01()
         {
             GameObject gameObject = ZensaNixPlugin.fbpieces.LoadAsset<GameObject>("fb_viking_house_01");
-            // In each Viking house method, the local name house01 is scoped to its own method, so
-            // reusing the name across methods does not clash.
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse01 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -635,7 +633,7 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse01);
         }
         public static void AddVikingHouse02()
         {
@@ -643,7 +641,7 @@ namespace ZensaNix
             // Viking house 02 is the only house with no Stone in its cost (400 Wood, 200 FineWood,
             // 50 Resin). It still requires the stonecutter, because the crafting station is set
             // independently of the materials.
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse02 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -658,14 +656,14 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse02);
         }
         public static void AddVikingHouse03()
         {
             GameObject gameObject = ZensaNixPlugin.fbpieces.LoadAsset<GameObject>("fb_viking_house_03");
             // Viking house 03 has the highest costs in this file: 600 Wood, 300 FineWood, 200
             // Stone and 150 Resin.
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse03 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -681,14 +679,14 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse03);
         }
 
         public static void AddVikingHouse04()
         {
             GameObject gameObject = ZensaNixPlugin.fbpieces.LoadAsset<GameObject>("fb_viking_house_04");
             // Viking house 04 costs 95 Resin, the only amount here that is not a multiple of 50.
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse04 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -704,13 +702,13 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse04);
         }
 
         public static void AddVikingHouse05()
         {
             GameObject gameObject = ZensaNixPlugin.fbpieces.LoadAsset<GameObject>("fb_viking_house_05");
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse05 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -726,13 +724,13 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse05);
         }
 
         public static void AddVikingHouse06()
         {
             GameObject gameObject = ZensaNixPlugin.fbpieces.LoadAsset<GameObject>("fb_viking_house_06");
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse06 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -748,13 +746,13 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse06);
         }
 
         public static void AddVikingHouse07()
         {
             GameObject gameObject = ZensaNixPlugin.fbpieces.LoadAsset<GameObject>("fb_viking_house_07");
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse07 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -770,13 +768,13 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse07);
         }
 
         public static void AddVikingHouse08()
         {
             GameObject gameObject = ZensaNixPlugin.fbpieces.LoadAsset<GameObject>("fb_viking_house_08");
-            CustomPiece house01 = new CustomPiece(gameObject, fixReference: true,
+            CustomPiece vikingHouse08 = new CustomPiece(gameObject, fixReference: true,
                 new PieceConfig
                 {
                     CraftingStation = "piece_stonecutter",
@@ -792,7 +790,7 @@ namespace ZensaNix
                 });
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(house01);
+            PieceManager.Instance.AddPiece(vikingHouse08);
         }
 
         /// <summary>
