@@ -71,10 +71,10 @@ namespace ZensaNix
             private static void UpdateEnvStatusEffectsPostFix(Player __instance)
             {
 
-                EffectArea area1 = EffectArea.IsPointInsideArea(__instance.transform.position, EffectArea.Type.NoMonsters, 1f);
+                EffectArea area = EffectArea.IsPointInsideArea(__instance.transform.position, EffectArea.Type.NoMonsters, 1f);
                 // Removes the effect only when the player has it and no no-monster area covers the
                 // position.
-                if (__instance.m_seman.HaveStatusEffect("NoMonstersStatus".GetStableHashCode()) && !area1)
+                if (__instance.m_seman.HaveStatusEffect("NoMonstersStatus".GetStableHashCode()) && !area)
                 {
                     __instance.m_seman.RemoveStatusEffect("NoMonstersStatus".GetStableHashCode(), false);
                 }

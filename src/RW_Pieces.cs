@@ -179,18 +179,18 @@ namespace ZensaNix
         /// </summary>
         public static void SetupGamePrefabs()
         {
-            GameObject woodPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_wood");
-            GameObject woodPrefab2 = PrefabManager.Cache.GetPrefab<GameObject>("sfx_wood_break");
-            GameObject woodPrefab3 = PrefabManager.Cache.GetPrefab<GameObject>("sfx_wood_hit");
+            GameObject woodBuildPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_wood");
+            GameObject woodBreakPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_wood_break");
+            GameObject woodHitPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_wood_hit");
 
-            GameObject rockPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_stone");
+            GameObject rockBuildPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_stone");
             // There is no separate stone break sound. The rock hit sound serves for both breaking
             // and hitting stone.
-            GameObject rockPrefab2 = PrefabManager.Cache.GetPrefab<GameObject>("sfx_rock_hit");
+            GameObject rockHitPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_rock_hit");
 
-            GameObject metalPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_metal");
+            GameObject metalBuildPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_build_hammer_metal");
             // Likewise, the metal blocked sound serves for both breaking and hitting metal.
-            GameObject metalPrefab2 = PrefabManager.Cache.GetPrefab<GameObject>("sfx_metal_blocked");
+            GameObject metalBlockedPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_metal_blocked");
 
             GameObject fireaddfuel = PrefabManager.Cache.GetPrefab<GameObject>("vfx_walltorch_addFuel");
             GameObject fireaddfuel2 = PrefabManager.Cache.GetPrefab<GameObject>("sfx_FireAddFuel");
@@ -206,7 +206,7 @@ namespace ZensaNix
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = woodPrefab
+                        m_prefab = woodBuildPrefab
                     }
                 }
             };
@@ -217,7 +217,7 @@ namespace ZensaNix
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = woodPrefab2
+                        m_prefab = woodBreakPrefab
                     }
                 }
             };
@@ -228,7 +228,7 @@ namespace ZensaNix
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = woodPrefab3
+                        m_prefab = woodHitPrefab
                     }
                 }
             };
@@ -239,7 +239,7 @@ namespace ZensaNix
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = rockPrefab
+                        m_prefab = rockBuildPrefab
                     }
                 }
             };
@@ -250,20 +250,20 @@ namespace ZensaNix
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = rockPrefab2
+                        m_prefab = rockHitPrefab
                     }
                 }
             };
 
             // hitStone is a separate list object from breakStone even though both point at
-            // rockPrefab2. Either list can be edited without affecting the other.
+            // rockHitPrefab. Either list can be edited without affecting the other.
             hitStone = new EffectList
             {
                 m_effectPrefabs = new EffectList.EffectData[]
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = rockPrefab2
+                        m_prefab = rockHitPrefab
                     }
                 }
             };
@@ -274,7 +274,7 @@ namespace ZensaNix
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = metalPrefab
+                        m_prefab = metalBuildPrefab
                     }
                 }
             };
@@ -285,19 +285,20 @@ namespace ZensaNix
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = metalPrefab2
+                        m_prefab = metalBlockedPrefab
                     }
                 }
             };
 
-            // hitMetal is a separate object from breakMetal, even though both share metalPrefab2.
+            // hitMetal is a separate object from breakMetal, even though both share
+            // metalBlockedPrefab.
             hitMetal = new EffectList
             {
                 m_effectPrefabs = new EffectList.EffectData[]
                 {
                     new EffectList.EffectData
                     {
-                        m_prefab = metalPrefab2
+                        m_prefab = metalBlockedPrefab
                     }
                 }
             };
@@ -332,7 +333,7 @@ namespace ZensaNix
             // Loads the prefab from the rwpiecesnew bundle by name. LoadAsset returns null when
             // the bundle has no asset of that name, and the GetComponent calls below then throw.
             GameObject monsterprotectorred = ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_monster_protector_red_new");
-            CustomPiece customPiece5;
+            CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
             // Requires a workbench in range. The cost is 2 Wood and 10 Mushroom, and both are
@@ -348,7 +349,7 @@ namespace ZensaNix
 
             // The second argument is Jotunn's fixReference flag. True lets Jotunn swap mock
             // references inside the prefab for the game's own assets.
-            customPiece5 = new CustomPiece(monsterprotectorred, true, config1);
+            customPiece1 = new CustomPiece(monsterprotectorred, true, config1);
 
             // This is set after the CustomPiece is created but before AddPiece, so the sound is
             // already on the prefab when the piece is registered.
@@ -368,7 +369,7 @@ namespace ZensaNix
             effect.m_statusEffectHash = "NoMonstersStatus".GetStableHashCode();
 
 
-            PieceManager.Instance.AddPiece(customPiece5);
+            PieceManager.Instance.AddPiece(customPiece1);
         }
 
         public static void AddMonsterProtector25m()
@@ -377,7 +378,7 @@ namespace ZensaNix
             // protector; only the prefab and the mushroom type differ.
             GameObject monsterprotectoryellow =
                 ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_monster_protector_yellow_new");
-            CustomPiece customPiece3;
+            CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
             // The cost is 2 Wood and 10 MushroomYellow, all recoverable, with a workbench
@@ -392,7 +393,7 @@ namespace ZensaNix
             };
 
             // fixReference is true, as it is for all the protectors.
-            customPiece3 = new CustomPiece(monsterprotectoryellow, true, config1);
+            customPiece1 = new CustomPiece(monsterprotectoryellow, true, config1);
             monsterprotectoryellow.GetComponent<Piece>().m_placeEffect = buildWood;
 
             // Throws if the yellow prefab lacks the "nomonsters" child or its EffectArea.
@@ -405,7 +406,7 @@ namespace ZensaNix
             effect.m_statusEffectHash = "NoMonstersStatus".GetStableHashCode();
 
 
-            PieceManager.Instance.AddPiece(customPiece3);
+            PieceManager.Instance.AddPiece(customPiece1);
         }
 
         public static void AddMonsterProtector50m()
@@ -413,7 +414,7 @@ namespace ZensaNix
             // Blue variant. The cost is 2 Wood and 10 MushroomBlue.
             GameObject monsterprotectorblue =
                 ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_monster_protector_blue_new");
-            CustomPiece customPiece4;
+            CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
             config1.CraftingStation = "piece_workbench";
@@ -425,7 +426,7 @@ namespace ZensaNix
                 new RequirementConfig {Item = "MushroomBlue", Amount = 10, Recover = true}
             };
 
-            customPiece4 = new CustomPiece(monsterprotectorblue, true, config1);
+            customPiece1 = new CustomPiece(monsterprotectorblue, true, config1);
             monsterprotectorblue.GetComponent<Piece>().m_placeEffect = buildWood;
 
             // Throws if the blue prefab lacks the "nomonsters" child or its EffectArea.
@@ -438,7 +439,7 @@ namespace ZensaNix
             effect.m_statusEffectHash = "NoMonstersStatus".GetStableHashCode();
 
 
-            PieceManager.Instance.AddPiece(customPiece4);
+            PieceManager.Instance.AddPiece(customPiece1);
         }
 
         public static void AddMonsterProtector75m()
@@ -446,7 +447,7 @@ namespace ZensaNix
             // Green variant. It is the first protector with three requirements.
             GameObject monsterprotectorgreen =
                 ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_monster_protector_green_new");
-            CustomPiece customPiece2;
+            CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
             config1.CraftingStation = "piece_workbench";
@@ -461,7 +462,7 @@ namespace ZensaNix
                 new RequirementConfig {Item = "MushroomYellow", Amount = 10, Recover = true}
             };
 
-            customPiece2 = new CustomPiece(monsterprotectorgreen, true, config1);
+            customPiece1 = new CustomPiece(monsterprotectorgreen, true, config1);
             monsterprotectorgreen.GetComponent<Piece>().m_placeEffect = buildWood;
 
             // Throws if the green prefab lacks the "nomonsters" child or its EffectArea.
@@ -474,7 +475,7 @@ namespace ZensaNix
             effect.m_statusEffectHash = "NoMonstersStatus".GetStableHashCode();
 
 
-            PieceManager.Instance.AddPiece(customPiece2);
+            PieceManager.Instance.AddPiece(customPiece1);
         }
 
         public static void AddMonsterProtector100m()
@@ -573,7 +574,7 @@ namespace ZensaNix
             // No Door effects are assigned here, unlike the large gate, so the open and close
             // sounds come from the prefab itself.
             GameObject doubledoors = ZensaNixPlugin.rwpiecesnew.LoadAsset<GameObject>("rp_double_doors");
-            CustomPiece customPiece7;
+            CustomPiece customPiece1;
             PieceConfig config1 = new PieceConfig();
 
             config1.CraftingStation = "piece_workbench";
@@ -585,10 +586,10 @@ namespace ZensaNix
                 new RequirementConfig {Item = "Wood", Amount = 12, Recover = true}
             };
 
-            customPiece7 = new CustomPiece(doubledoors, true, config1);
+            customPiece1 = new CustomPiece(doubledoors, true, config1);
             doubledoors.GetComponent<Piece>().m_placeEffect = buildWood;
 
-            PieceManager.Instance.AddPiece(customPiece7);
+            PieceManager.Instance.AddPiece(customPiece1);
         }
 
 

@@ -374,12 +374,12 @@ namespace ZensaNix
             gameObject.GetComponent<Piece>().m_placeEffect = buildMetal;
             // The prefab must carry a Door component. GetComponent returns null otherwise, and the
             // next line would throw.
-            Door component = gameObject.GetComponent<Door>();
+            Door door = gameObject.GetComponent<Door>();
             // The three assignments replace whatever open, close and locked effects the Door came
             // with in the bundle.
-            component.m_openEffects = portcullisOpen;
-            component.m_closeEffects = portcullisClose;
-            component.m_lockedEffects = portcullisLocked;
+            door.m_openEffects = portcullisOpen;
+            door.m_closeEffects = portcullisClose;
+            door.m_lockedEffects = portcullisLocked;
 
             PieceManager.Instance.AddPiece(portcullisGate);
         }
@@ -425,10 +425,10 @@ namespace ZensaNix
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
             // As with the portcullis, the prefab must have a Door component, or the assignments
             // below would throw.
-            Door component = gameObject.GetComponent<Door>();
-            component.m_openEffects = gateOpen;
-            component.m_closeEffects = gateClose;
-            component.m_lockedEffects = gateLocked;
+            Door door = gameObject.GetComponent<Door>();
+            door.m_openEffects = gateOpen;
+            door.m_closeEffects = gateClose;
+            door.m_lockedEffects = gateLocked;
 
             PieceManager.Instance.AddPiece(fortressGates);
         }
@@ -814,10 +814,10 @@ namespace ZensaNix
             gameObject.GetComponent<Piece>().m_placeEffect = buildWood;
             // As with the other door pieces, this prefab must have a Door component, or the
             // assignments below would throw.
-            Door component = gameObject.GetComponent<Door>();
-            component.m_openEffects = doorOpen;
-            component.m_closeEffects = doorClose;
-            component.m_lockedEffects = doorLocked;
+            Door door = gameObject.GetComponent<Door>();
+            door.m_openEffects = doorOpen;
+            door.m_closeEffects = doorClose;
+            door.m_lockedEffects = doorLocked;
 
             PieceManager.Instance.AddPiece(woodDoor01);
         }
