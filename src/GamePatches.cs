@@ -37,7 +37,7 @@ namespace ZensaNix
 
             [HarmonyPrefix]
             [HarmonyPatch(nameof(EffectArea.CustomFixedUpdate))]
-            private static void CustomFixedUpdatePrefex(EffectArea __instance, float deltaTime)
+            private static void CustomFixedUpdatePrefix(EffectArea __instance, float deltaTime)
             {
                 // Unity's bool check also rejects destroyed objects, not just null references.
                 if (!__instance)

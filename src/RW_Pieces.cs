@@ -160,7 +160,7 @@ namespace ZensaNix
             AddHedgeArch();
             AddHedgeHalfH();
             AddHedgeHalfV();
-            AddHedgeQuater();
+            AddHedgeQuarter();
             AddRoadStraight();
             AddRoadAngled();
             AddRoadCurved();
@@ -2499,10 +2499,9 @@ namespace ZensaNix
             PieceManager.Instance.AddPiece(_customPiece);
         }
 
-        public static void AddHedgeQuater()
+        public static void AddHedgeQuarter()
         {
-            // The quarter costs 2 Wood. The method name is spelled "Quater", while the asset name
-            // is spelled "quarter".
+            // The quarter costs 2 Wood.
             _gameObject = ZensaNixPlugin.rwpieces.LoadAsset<GameObject>("mm_hedge_quarter");
             PieceConfig pieceConfig = new PieceConfig();
 

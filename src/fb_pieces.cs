@@ -106,7 +106,7 @@ namespace ZensaNix
             // Both portcullis sound names end in "_fb", unlike the other sounds here. They are
             // looked up in the same cache, so a prefab with exactly that name must be loaded by
             // the time this runs.
-            GameObject porticulisOpen = PrefabManager.Cache.GetPrefab<GameObject>("sfx_open_portcullis_fb");
+            GameObject portcullisOpen = PrefabManager.Cache.GetPrefab<GameObject>("sfx_open_portcullis_fb");
             GameObject portcullisClose = PrefabManager.Cache.GetPrefab<GameObject>("sfx_close_portcullis_fb");
             GameObject darkWoodOpen = PrefabManager.Cache.GetPrefab<GameObject>("sfx_darkwood_door_open");
             GameObject darkWoodClose = PrefabManager.Cache.GetPrefab<GameObject>("sfx_darkwood_door_close");
@@ -128,7 +128,7 @@ namespace ZensaNix
             breakStone = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = stoneDestroy } } };
             hitStone = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = stoneHit } } };
 
-            portcullisOpen = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = porticulisOpen } } };
+            FB_Pieces.portcullisOpen = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = portcullisOpen } } };
             FB_Pieces.portcullisClose = new EffectList { m_effectPrefabs = new EffectList.EffectData[] { new EffectList.EffectData() { m_prefab = portcullisClose } } };
             // The locked effect reuses the metal hit sound (the same prefab as hitMetal) instead
             // of a sound of its own.
