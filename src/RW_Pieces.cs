@@ -192,9 +192,6 @@ namespace ZensaNix
             // Likewise, the metal blocked sound serves for both breaking and hitting metal.
             GameObject metalBlockedPrefab = PrefabManager.Cache.GetPrefab<GameObject>("sfx_metal_blocked");
 
-            GameObject fireaddfuel = PrefabManager.Cache.GetPrefab<GameObject>("vfx_walltorch_addFuel");
-            GameObject fireaddfuel2 = PrefabManager.Cache.GetPrefab<GameObject>("sfx_FireAddFuel");
-
             GameObject dooropen = PrefabManager.Cache.GetPrefab<GameObject>("sfx_door_open");
             GameObject doorclose = PrefabManager.Cache.GetPrefab<GameObject>("sfx_door_close");
 

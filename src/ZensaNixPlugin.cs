@@ -40,7 +40,7 @@ namespace ZensaNix
         public static AssetBundle fbpieces;
 
         private readonly CustomLocalization Localization = LocalizationManager.Instance.GetLocalization();
-        private Harmony harmony = new(PluginGUID);
+        private Harmony harmony;
 
         public void Awake()
         {
