@@ -1,11 +1,9 @@
-using BepInEx.Configuration;
 using HarmonyLib;
 using Jotunn.Managers;
 using System;
 using System.Linq;
 using UnityEngine;
 using static ZNetView;
-using static UnityEngine.ParticleSystem;
 using Jotunn.Entities;
 using Jotunn.Configs;
 using Jotunn;

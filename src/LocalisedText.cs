@@ -5,7 +5,6 @@ using Jotunn.Utils;
 using Jotunn.Configs;
 using Jotunn;
 using UnityEngine;
-using static UnityEngine.ParticleSystem;
 
 namespace ZensaNix
 {

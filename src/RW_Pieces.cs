@@ -1,12 +1,10 @@
 using BepInEx;
 using BepInEx.Bootstrap;
-using BepInEx.Configuration;
 using HarmonyLib;
 using System;
 using UnityEngine;
 using Jotunn.Configs;
 using Jotunn.Entities;
-using Jotunn.Extensions;
 using Jotunn.Managers;
 using Jotunn.Utils;
 using ZensaNix;

@@ -7,7 +7,6 @@ using Jotunn.Entities;
 using Jotunn.Managers;
 using Jotunn.Configs;
 using Jotunn.Utils;
-using BepInEx.Configuration;
 using static ZNetView;
 
 

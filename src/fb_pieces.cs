@@ -1,8 +1,6 @@
 using BepInEx;
-using BepInEx.Configuration;
 using Jotunn.Configs;
 using Jotunn.Entities;
-using Jotunn.Extensions;
 using Jotunn.Managers;
 using Jotunn.Utils;
 using UnityEngine;

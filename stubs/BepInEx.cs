@@ -38,13 +38,6 @@ namespace BepInEx
     }
 }
 
-namespace BepInEx.Configuration
-{
-    public class ConfigFile
-    {
-    }
-}
-
 namespace BepInEx.Bootstrap
 {
     /// <summary>Does the loader's part: starts the plug-ins of the given assemblies.</summary>

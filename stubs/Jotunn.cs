@@ -225,10 +225,3 @@ namespace Jotunn.Utils
         }
     }
 }
-
-namespace Jotunn.Extensions
-{
-    public static class GameObjectExtension
-    {
-    }
-}

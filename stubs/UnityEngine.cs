@@ -162,10 +162,6 @@ namespace UnityEngine
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
     }
 
-    public sealed class ParticleSystem : Component
-    {
-    }
-
     /// <summary>
     /// Reads the placeholder bundle format: one asset a line, "Type name component...", where a
     /// component is "Type", "Type:field=value,field=value" or "child/Type..." for a child object.
